@@ -1,0 +1,5 @@
+namespace BriviVel.CaptureCore {
+    public enum EnumCopyStandPropertyId : int {
+        kCopyStandProperty_Undefined = 0, kCopyStandProperty_ManufacturerName = 20447233, kCopyStandProperty_Model = 20447234, kCopyStandProperty_SerialNumber = 20447235, kCopyStandProperty_FirmwareVersion = 20447236, kCopyStandProperty_Calibrated = 20447242, kCopyStandProperty_ExecuteCalibration = 20447243, kCopyStandProperty_SetZeroPosition = 20447252, kCopyStandProperty_PositiveDirection = 20447253, kCopyStandProperty_HardStopUpper = 20447254, kCopyStandProperty_HardStopLower = 20447255, kCopyStandProperty_SetCurrentPosition = 20447256, kCopyStandProperty_VirtualStopUpper = 20447262, kCopyStandProperty_VirtualStopLower = 20447263, kCopyStandProperty_SpeedSlow = 20447264, kCopyStandProperty_SpeedFast = 20447265, kCopyStandProperty_EnablePPIInterpolation = 20447312, kCopyStandProperty_PPIPoint1 = 20447313, kCopyStandProperty_PPIPoint2 = 20447314, kCopyStandProperty_Drive = 20447332, kCopyStandProperty_CurrentPosition = 20447333, kCopyStandProperty_TargetPosition = 20447334, kCopyStandProperty_CurrentPPI = 20447335, kCopyStandProperty_TargetPPI = 20447336
+    };
+}

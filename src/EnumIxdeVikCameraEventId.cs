@@ -1,0 +1,5 @@
+namespace BriviVel.CaptureCore {
+    public enum EnumIxdeVikCameraEventId : int {
+        kP1CameraEvent_Undefined = 0, kP1CameraEvent_MacCreateLocalIsochPortError = 72228672
+    };
+}

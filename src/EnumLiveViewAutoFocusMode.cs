@@ -1,0 +1,5 @@
+namespace BriviVel.CaptureCore {
+    public enum EnumLiveViewAutoFocusMode : int {
+        kLiveViewAutoFocusMode_Search = 0, kLiveViewAutoFocusMode_FineTune = 1
+    };
+}
