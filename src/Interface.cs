@@ -59,6 +59,9 @@ namespace BriviVel.CaptureCore
 	{
 		ParentType Parent();
 	}
+	public interface IRootObject
+	{
+	}
 	public interface ICapability : IValueRead, IChildObject<ICaptureObject>
 	{
 		uint Id { get; }
@@ -96,6 +99,9 @@ namespace BriviVel.CaptureCore
 	public interface ICaptureImageList : IObjectList<ICaptureImage>, IChildObject<ICamera>
 	{
 		ICaptureImage GetCaptureImage(uint imageID);
+	}
+	public interface ICaptureImageThumbnail : IImageData
+	{
 	}
 	public interface ICaptureImageMemoryManager
 	{
@@ -213,6 +219,9 @@ namespace BriviVel.CaptureCore
 
 		ICamera GetCamera(uint cameraID);
 	}
+	public interface ICaptureProviderList : IObjectList<ICaptureProvider>, IChildObject<ICaptureCore>
+	{
+	}
 	public interface ICopyStand : ICaptureObject, IChildObject<ICopyStandProvider>
 	{
 		void Open();
@@ -232,6 +241,9 @@ namespace BriviVel.CaptureCore
 		ICopyStandList GetCopyStandList();
 
 		ICopyStand GetCopyStand(uint copyStandID);
+	}
+	public interface ICopyStandProviderList : IObjectList<ICopyStandProvider>, IChildObject<ICaptureCore>
+	{
 	}
 	[StructLayout(LayoutKind.Sequential, Size = 192), NativeCppClass]
 	internal struct EventReceiverNative
@@ -266,6 +278,9 @@ namespace BriviVel.CaptureCore
 		uint NumberOfArguments { get; }
 
 		IEventArgument Argument(uint index);
+	}
+	public interface IEventArgument : IValueRead
+	{
 	}
 	public interface IProgressSource : IRootObject
 	{
@@ -430,6 +445,9 @@ namespace BriviVel.CaptureCore
 		ISettingValueList GetValueList();
 
 		void ValidateValue(IValueRead value);
+	}
+	public interface ISettingValue : IValueRead
+	{
 	}
 	public interface ISettingValueList : IObjectList<ISettingValue>, IChildObject<ISettingDescriptor>
 	{
