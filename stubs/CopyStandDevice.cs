@@ -16,7 +16,7 @@ namespace BriviVel.CaptureCore
 		{
 			this.lowerStop = lowerStop;
 			this.upperStop = upperStop;
-			Settings.Add(new SettingDefinition(kCopyStandProperty_Drive, kValueType_Enum, (int)kCopyStandDrive_Stop, "Drive") { List = Enum.GetValues(typeof(EnumCopyStandDrive)).Cast<int>().Cast<object>().ToArray() });
+			Settings.Add(new SettingDefinition(kCopyStandProperty_Drive, kValueType_Enum, (int)kCopyStandDrive_Stop, "Drive") { List = Enum.GetValues(typeof(EnumCopyStandDrive)).Cast<EnumCopyStandDrive>().Select(drive => (object)(int)drive).ToArray() });
 			Settings.Add(new SettingDefinition(kCopyStandProperty_CurrentPosition, kValueType_Int32, lowerStop, "Position") { Unit = "mm", ReadOnly = true });
 			Settings.Add(new SettingDefinition(kCopyStandProperty_TargetPosition, kValueType_Int32, lowerStop, "Target position") { Unit = "mm", Minimum = lowerStop, Maximum = upperStop });
 		}
