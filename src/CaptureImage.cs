@@ -13,6 +13,7 @@ namespace BriviVel.CaptureCore
 		readonly IntPtr memory;
 		readonly byte[] data;
 		readonly int size;
+		bool closed;
 
 		internal CaptureImage(Camera camera, CapturedFile file, ICaptureImageMemoryManager memoryManager)
 			: base(camera.Core, null, file.Metadata, new[] { new SettingDefinition(EnumCaptureImageCapabilityId.kCaptureImageCapability_Thumbnail, EnumValueType.kValueType_Bool, true) { ReadOnly = true } })
@@ -32,7 +33,7 @@ namespace BriviVel.CaptureCore
 		public void Close()
 		{
 			Bytes("Close");
-			Opened = false;
+			closed = true;
 			memoryManager?.Free(memory, Id);
 		}
 
@@ -92,7 +93,7 @@ namespace BriviVel.CaptureCore
 
 		byte[] Bytes(string call)
 		{
-			if (!Opened)
+			if (closed)
 				throw Fail(kCaptureCoreError_NotOpen, call);
 			if (memoryManager == null)
 				return data;

@@ -25,7 +25,7 @@ namespace BriviVel.CaptureCore.Tether
 			foreach (var id in new[] { kCameraProperty_ExposureISO, kCameraProperty_ShutterSpeed, kCameraProperty_Aperture })
 			{
 				var property = camera.GetProperty((uint)id);
-				Console.WriteLine($"{property.Name} = {property} {property.Unit}");
+				Console.WriteLine($"{property.Name} = {property} {property.Unit}".TrimEnd());
 			}
 
 			camera.StartCapture();
