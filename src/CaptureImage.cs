@@ -20,7 +20,6 @@ namespace BriviVel.CaptureCore
 		{
 			this.camera = camera;
 			this.memoryManager = memoryManager;
-			Opened = true;
 			size = file.Bytes.Length;
 			if (memoryManager == null)
 				data = new byte[size];
@@ -32,7 +31,7 @@ namespace BriviVel.CaptureCore
 
 		public void Close()
 		{
-			Bytes("Close");
+			Check("Close");
 			closed = true;
 			memoryManager?.Free(memory, Id);
 		}
@@ -91,10 +90,15 @@ namespace BriviVel.CaptureCore
 
 		Bitmap Decode(string call) => new Bitmap(new MemoryStream(Bytes(call)));
 
-		byte[] Bytes(string call)
+		void Check(string call)
 		{
 			if (closed)
 				throw Fail(kCaptureCoreError_NotOpen, call);
+		}
+
+		byte[] Bytes(string call)
+		{
+			Check(call);
 			if (memoryManager == null)
 				return data;
 			var copy = new byte[size];

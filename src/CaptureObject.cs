@@ -13,7 +13,6 @@ namespace BriviVel.CaptureCore
 		ErrorObject error;
 		internal readonly CaptureCore Core;
 		internal readonly Device Device;
-		internal bool Opened;
 
 		protected CaptureObject(CaptureCore core, Device device, IEnumerable<SettingDefinition> settings, IEnumerable<SettingDefinition> capabilityTable)
 		{
@@ -72,6 +71,8 @@ namespace BriviVel.CaptureCore
 			Keep(number, call);
 			return new InvalidOperationException(error.Description);
 		}
+
+		internal virtual bool Active => true;
 
 		internal virtual void Written(uint propertyId)
 		{

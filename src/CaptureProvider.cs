@@ -11,7 +11,6 @@ namespace BriviVel.CaptureCore
 			: base(core, null, new[] { new SettingDefinition(EnumCaptureProviderPropertyId.kCaptureProviderProperty_ManufacturerName, EnumValueType.kValueType_String, name) { ReadOnly = true } }, new SettingDefinition[0])
 		{
 			this.family = (uint)family;
-			Opened = true;
 			cameras = new CameraList(this, DeviceBus.Devices.Where(Serves).Select(device => new Camera(this, (CameraDevice)device)));
 			DeviceBus.Changed += Bus;
 		}

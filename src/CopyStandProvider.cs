@@ -8,7 +8,6 @@ namespace BriviVel.CaptureCore
 
 		internal CopyStandProvider(CaptureCore core) : base(core, null, new SettingDefinition[0], new SettingDefinition[0])
 		{
-			Opened = true;
 			copyStands = new CopyStandList(this, DeviceBus.Devices.OfType<CopyStandDevice>().Select(device => new CopyStand(this, device)));
 			DeviceBus.Changed += Bus;
 		}

@@ -6,6 +6,7 @@ namespace BriviVel.CaptureCore
 	{
 		readonly EnumCaptureCoreError unplugged;
 		readonly uint disconnected;
+		bool opened;
 
 		protected DeviceObject(CaptureCore core, Device device, IEnumerable<SettingDefinition> capabilityTable, EnumCaptureCoreError unplugged, uint disconnected)
 			: base(core, device, device.Settings, capabilityTable)
@@ -14,7 +15,7 @@ namespace BriviVel.CaptureCore
 			this.disconnected = disconnected;
 		}
 
-		public bool IsOpen() => Opened;
+		public bool IsOpen() => opened;
 
 		public bool IsConnected() => DeviceBus.Devices.Contains(Device);
 
@@ -22,26 +23,28 @@ namespace BriviVel.CaptureCore
 		{
 			if (!IsConnected())
 				throw Fail(unplugged, "Open");
-			if (Opened)
+			if (opened)
 				throw Fail(EnumCaptureCoreError.kCaptureCoreError_AlreadyOpen, "Open");
 			Device.Open();
-			Opened = true;
+			opened = true;
 			ReadSettings();
 		}
 
 		public virtual void Close()
 		{
-			if (!Opened)
+			if (!opened)
 				throw Fail(EnumCaptureCoreError.kCaptureCoreError_NotOpen, "Close");
-			Opened = false;
+			opened = false;
 		}
+
+		internal override bool Active => opened;
 
 		protected virtual void ReadSettings() => GetPropertyList().Refresh();
 
 		internal void Disconnect()
 		{
 			Raise(disconnected, Id);
-			if (Opened)
+			if (opened)
 				Close();
 		}
 	}

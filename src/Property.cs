@@ -42,7 +42,7 @@ namespace BriviVel.CaptureCore
 			return which == kCaptureCoreName_Vendor ? definition.Label : which == kCaptureCoreName_Short ? CaptureCore.Plain(name) : name;
 		}
 
-		public bool IsDisabled() => !Owner.Opened;
+		public bool IsDisabled() => !Owner.Active;
 
 		public override bool IsReadOnly() => definition.ReadOnly;
 
