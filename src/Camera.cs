@@ -30,7 +30,7 @@ namespace BriviVel.CaptureCore
 
 		CameraDevice Hardware => (CameraDevice)Device;
 
-		uint QueueLimit => GetCapability((uint)kCameraCapability_MaxCaptureQueueSize).GetValueUInt32();
+		uint QueueLimit => GetCapability((uint)kCameraCapability_MaxCaptureQueueSize)?.GetValueUInt32() ?? uint.MaxValue;
 
 		public ICaptureProvider Parent() => provider;
 
@@ -228,7 +228,8 @@ namespace BriviVel.CaptureCore
 
 		void PendingChanged()
 		{
-			((Value)GetCapability((uint)kCameraCapability_PendingImageCount)).Data = PendingImageCount();
+			if (GetCapability((uint)kCameraCapability_PendingImageCount) is Value count)
+				count.Data = PendingImageCount();
 			Raise((uint)kCameraEvent_PendingImageCountChange, PendingImageCount());
 		}
 

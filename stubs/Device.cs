@@ -22,7 +22,7 @@ namespace BriviVel.CaptureCore
 
 		public void Open() => Log.Add("Open");
 
-		public object Read(uint id) => Find(id).Value;
+		public object Read(uint id) => Find(id)?.Value;
 
 		public virtual void Write(uint id, object value)
 		{

@@ -71,6 +71,7 @@ namespace BriviVel.CaptureCore.Tests
 		public void CapabilitiesDescribeAndGateTheCamera()
 		{
 			var camera = OpenCamera(1);
+			((IProperty)camera.GetCapability((uint)kCameraCapability_Capture)).Refresh();
 			Assert.True(camera.GetCapability((uint)kCameraCapability_Capture).GetValueBool());
 			Assert.Equal(8u, camera.GetCapability((uint)kCameraCapability_MaxCaptureQueueSize).GetValueUInt32());
 			Assert.Null(camera.GetCapabilityList().GetCapability((uint)kCameraCapability_PauseCaptureAndTransfer));
@@ -80,6 +81,12 @@ namespace BriviVel.CaptureCore.Tests
 			camera.ShutterRelease();
 			camera.PauseCapture(false);
 			Assert.True(camera.IsCapturingPaused());
+			DeviceBus.Connect(new CameraDevice(EnumCaptureCoreFeatureBits.kEnableMask_PTP_USB_NIKON, "Nikon", "Z8", "NI-4", new Size(60, 40), kCameraCapability_MaxCaptureQueueSize, kCameraCapability_PendingImageCount));
+			var bare = Provider(1).GetCameraList().Last();
+			bare.Open();
+			bare.StartCapture();
+			bare.ShutterRelease();
+			Assert.NotNull(bare.GetNextCaptureImage());
 		}
 
 		[Fact]
