@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using b;
+using CrtImplementationDetails;
 using BriviVel.CaptureCore;
 
 [StructLayout(LayoutKind.Sequential, Size = 64)]
@@ -484,7 +484,7 @@ internal struct type_info
 	private long value;
 }
 
-namespace b
+namespace CrtImplementationDetails
 {
 	[StructLayout(LayoutKind.Sequential, Size = 8)]
 	[NativeCppClass]
