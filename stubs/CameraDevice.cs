@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using static BriviVel.CaptureCore.EnumCameraCapabilityId;
+using static BriviVel.CaptureCore.EnumCameraOrientationMode;
 using static BriviVel.CaptureCore.EnumCameraPropertyId;
 using static BriviVel.CaptureCore.EnumCaptureImagePropertyId;
 using static BriviVel.CaptureCore.EnumValueType;
@@ -24,7 +25,7 @@ namespace BriviVel.CaptureCore
 			Settings.Add(new SettingDefinition(kCameraProperty_ShutterSpeed, kValueType_Float64, 0.008, "Shutter speed", "Camera") { Unit = "s", List = new object[] { 0.002, 0.004, 0.008, 0.016, 0.032 } });
 			Settings.Add(new SettingDefinition(kCameraProperty_Aperture, kValueType_Float64, 8.0, "Aperture", "Camera") { Unit = "f", List = new object[] { 4.0, 5.6, 8.0, 11.0, 16.0 } });
 			Settings.Add(new SettingDefinition(kCameraProperty_ExposureBias, kValueType_Float64, 0.0, "Exposure bias", "Camera") { Unit = "EV", Minimum = -3.0, Maximum = 3.0, UserLevel = EnumPropertyUserLevel.kPropertyUserLevel_Advanced });
-			Settings.Add(new SettingDefinition(kCameraProperty_CameraOrientationMode, kValueType_Enum, (int)EnumCameraOrientationMode.kCameraOrientationMode_Auto, "Orientation", "DigitalBack") { List = new object[] { -2, 0, 90, 180, 270 } });
+			Settings.Add(new SettingDefinition(kCameraProperty_CameraOrientationMode, kValueType_Enum, (int)kCameraOrientationMode_Auto, "Orientation", "DigitalBack") { List = new object[] { (int)kCameraOrientationMode_Auto, (int)kCameraOrientationMode_0, (int)kCameraOrientationMode_90, (int)kCameraOrientationMode_180, (int)kCameraOrientationMode_270 } });
 			Settings.Add(new SettingDefinition(kCameraProperty_LiveViewCrop, kValueType_Rect, new Rectangle(Point.Empty, sensorSize), "Live view crop", "DigitalBack"));
 			Settings.Add(new SettingDefinition(kCameraProperty_NumberOfImagesTaken, kValueType_UInt32, 0u, "Images taken", "DigitalBack") { ReadOnly = true });
 			Capabilities = Enum.GetValues(typeof(EnumCameraCapabilityId)).Cast<EnumCameraCapabilityId>().Skip(1).Except(lacking).Select(Capability).ToList();
